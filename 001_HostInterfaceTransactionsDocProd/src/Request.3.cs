@@ -87,30 +87,6 @@ namespace HostInterface.Transactions.DocProdFareRequote_1_0 {
 					}
 				}
 				/// <summary>
-				/// Enumerates DocumentSelect elements from a node list, yielding one wrapper per
-				/// position.
-				/// </summary>
-				public class _DocumentSelectEnum : HostInterface.Transactions.BaseClasses.NodEnum {
-					public _DocumentSelectEnum(XmlNodeList nodeList) : base(nodeList) {}
-					public override object Current  {
-						get {
-							try
-							{
-								// A new wrapper is built on every read of Current, so two reads at
-								// the same position return different objects over the same node.
-								return new DocProdFareRequote_1_0.Request._UpdateModifiersMods._DocumentSelect(this._nodeList, currentPosition);
-							}
-							catch (System.IndexOutOfRangeException) {
-								// An IndexOutOfRangeException means the cursor is before the first
-								// item or past the last. IEnumerator requires
-								// InvalidOperationException in that case, so foreach and LINQ
-								// callers see the standard failure instead of an indexing error.
-								throw new System.InvalidOperationException();
-							}
-						}
-					}
-				}
-				/// <summary>
 				/// Wraps the TkOnlyInd element. All element wrappers below follow one shape: four
 				/// constructors, an indexer, an enumerator and access to the owning document. Only
 				/// the element name differs.

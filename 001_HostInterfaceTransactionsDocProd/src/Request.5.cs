@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Collections;
 using System.Collections.Generic;
-using HostInterface.Transactions.Abstractions;
 using HostInterface.Transactions.BaseClasses;
 
 namespace HostInterface.Transactions.DocProdFareRequote_1_0

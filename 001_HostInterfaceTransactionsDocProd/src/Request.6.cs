@@ -2,9 +2,6 @@ using System;
 using System.Xml;
 using System.Collections;
 using HostInterface.Transactions.BaseClasses;
-using Common.Collections;
-using Common;
-using Common.Xml;
 
 namespace HostInterface.Transactions.DocProdFareRequote_1_0
 {

@@ -384,9 +384,10 @@ public class Nod : IEnumerable
       return;
     while (null!=oldFather.ParentNode)
     {
-      // On the first pass oldFather is _node itself, so a node with a parent is always replaced
-      // here. The replacement has no namespace and is appended as the parent's last child.
-      if (oldFather.ParentNode.NamespaceURI=="temporary" || oldFather==_node)
+      // Each provisional element on the way up, starting with _node itself, is replaced by a
+      // copy without namespace, appended as its parent's last child; the walk ends at the first
+      // permanent parent.
+      if (oldFather.NamespaceURI=="temporary")
       {
         parent=oldFather;
         oldFather=oldFather.ParentNode;
@@ -394,7 +395,9 @@ public class Nod : IEnumerable
         CopyAllNodes(parent,newParent);
         oldFather.RemoveChild(parent);
         oldFather.AppendChild(newParent);
-        return;
+        if (oldFather.NamespaceURI!="temporary")
+          return;
+        continue;
       }
       oldFather=oldFather.ParentNode;
     }
@@ -407,15 +410,15 @@ public class Nod : IEnumerable
 
   private void CopyAllNodes(XmlNode source, XmlNode destination)
   {
-    // Only child elements are copied. A child gets text only when its single child is a text node,
-    // and attributes are not copied.
+    // Only child elements are copied. An element gets text only when its single child is a text
+    // node, and attributes are not copied.
+    if (source.ChildNodes!=null && 1==source.ChildNodes.Count && XmlNodeType.Text==source.FirstChild.NodeType)
+      destination.InnerText=source.InnerText;
     foreach (XmlNode newFromChildSource in source.SelectNodes("*"))
     {
       XmlNode newToChildDestination;
       // CreateElement without a namespace puts each copy in the empty namespace.
       newToChildDestination=source.OwnerDocument.CreateElement(newFromChildSource.Name);
-      if (newFromChildSource.ChildNodes!=null && 1==newFromChildSource.ChildNodes.Count && XmlNodeType.Text==newFromChildSource.FirstChild.NodeType)
-        newToChildDestination.InnerText=newFromChildSource.InnerText;
       destination.AppendChild(newToChildDestination);
       CopyAllNodes(newFromChildSource,newToChildDestination);
     }
