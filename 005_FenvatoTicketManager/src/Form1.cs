@@ -7,7 +7,6 @@ using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Fenvato.GDTools;
-using Fenvato.UpdateBase;
 
 namespace Fenvato.TicketManager 
 {

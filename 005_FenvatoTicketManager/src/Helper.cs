@@ -61,7 +61,7 @@ namespace Fenvato.TicketManager
                                     {
                                         System.Xml.XmlNode temp = (XmlNode)singleHost;
                                         // Get the host value.
-                                        string hostValue = Fenvato.GDTools.Utilities.GetChildNodeText(child, "Host");
+                                        string hostValue = temp.InnerText;
                                         if (!String.IsNullOrEmpty(hostValue))
                                         {
                                             cancelRefundList.Add(hostValue);
@@ -81,7 +81,7 @@ namespace Fenvato.TicketManager
                                     {
                                         System.Xml.XmlNode temp = (XmlNode)singleHost;
                                         // Get the host value.
-                                        string hostValue = Fenvato.GDTools.Utilities.GetChildNodeText(child, "Host");
+                                        string hostValue = temp.InnerText;
                                         if (!String.IsNullOrEmpty(hostValue))
                                         {
                                             voidExchangeList.Add(hostValue);
@@ -941,7 +941,7 @@ namespace Fenvato.TicketManager
 
             try
             {
-                viewpoint = System.Activator.CreateInstance(Type.GetTypeFromProgID("Viewpoint.ViewpointSrv"));
+                viewpoint = new Viewpoint.ViewpointSrv();
                 host_value = viewpoint.GetType().InvokeMember("GetHost", System.Reflection.BindingFlags.GetProperty, null, viewpoint, null);
                 host = host_value.ToString();
             }

@@ -5,11 +5,10 @@ using System.Text;
 using System.Windows.Forms;
 using Fenvato.GDTools;
 using HostInterface.Transactions.DocProdFareRequote_1_0;
-using Fenvato.UpdateBase;
 using System.Data.Odbc;
 using System.Data;
 using System.Reflection;
-using Fenvato.GDTools.StoredFareData;
+using static Fenvato.GDTools.StoredFareData;
 
 namespace Fenvato.TicketManager
 {
@@ -195,7 +194,7 @@ namespace Fenvato.TicketManager
                 }
 
                 //ConsldtdQuote, must be "B" for a booking or "M" for manual fare
-                var viewpointSrv = Activator.CreateInstance(Type.GetTypeFromProgID("Viewpoint.ViewpointSrv"));
+                var viewpointSrv = new Viewpoint.ViewpointSrv();
                 Object hostGetter = viewpointSrv.GetType().InvokeMember("GetHost", BindingFlags.GetProperty, null, viewpointSrv, null);
                 var host = hostGetter.ToString();
                 if (host.ToUpper().CompareTo("1G") == 0)

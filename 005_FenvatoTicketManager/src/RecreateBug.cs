@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Fenvato.GDTools;
 using System.Xml.Serialization;
 using Fenvato.TicketManager;
-using Fenvato.UpdateBase;
 
 namespace Fenvato.TicketManager
 {
