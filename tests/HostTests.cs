@@ -66,7 +66,7 @@ namespace Fenvato.Tests
             ETicket ticket = Host.GetETicket("0017654321002");
             Assert.Equal("AA", ticket.PlatingCarrier);
             Assert.Equal(new[] { 1, 2, 1 }, ticket.Coupons.Select(c => c.CouponNumber));
-            Assert.Equal(new[] { "CKIN", "OPEN", "OPEN" }, ticket.Coupons.Select(c => c.CouponStatus));
+            Assert.Equal(new[] { "OPEN", "OPEN", "OPEN" }, ticket.Coupons.Select(c => c.CouponStatus));
             Assert.Equal("BA", ticket.Coupons[0].Vendor);
             Assert.Equal("JFK", ticket.Coupons[1].StartAirport);
             Assert.Null(Host.GetETicket("9999999999999"));

@@ -127,6 +127,16 @@ namespace Viewpoint
                 AddRemark("SI " + m.Groups[1].Value + " OFLD " + m.Groups[2].Value);
                 return Lines("OFFLOAD REQUEST SENT TO " + m.Groups[1].Value);
             }
+            if ((m = Regex.Match(entry, @"^TKV/TN(\d{13})$")).Success)
+                return Void(m.Groups[1].Value);
+            if ((m = Regex.Match(entry, @"^TKRF/TN(\d{13})(/C([\d.]+))?(/CXL)?$")).Success)
+                return Refund(m.Groups[1].Value, m.Groups[3].Value, "" != m.Groups[4].Value);
+            if ((m = Regex.Match(entry, @"^TKXF(/TN(\d{13}))?$")).Success)
+                return ExchangeFormat(m.Groups[2].Value);
+            if (entry.StartsWith(ExchangeHeader))
+                return Exchange(entry);
+            if ((m = Regex.Match(entry, @"^TKXP/(.+)$")).Success)
+                return IssueExchange(m.Groups[1].Value);
             if ((m = Regex.Match(entry, @"^FX(\d+)$")).Success)
                 return CancelFare(int.Parse(m.Groups[1].Value));
             if (entry.StartsWith("R."))
@@ -308,6 +318,165 @@ namespace Viewpoint
                 coupon.SetAttribute("NVA", nva);
             return Lines("ELECTRONIC TICKET REVALIDATED");
         }
+
+        static bool IssuedToday(XmlElement ticket)
+        {
+            return DateTime.Today.ToString("yyyy-MM-dd") == ticket.GetAttribute("Date");
+        }
+
+        static List<string> Void(string document)
+        {
+            XmlElement ticket = FindTicket(document);
+            if (null == ticket)
+                return Lines("TICKET NUMBER NOT FOUND");
+            if (!IssuedToday(ticket))
+                return Lines("VOID NOT ALLOWED - TICKET NOT ISSUED TODAY");
+            foreach (XmlElement coupon in ticket.SelectNodes("Coupon"))
+                if ("OPEN" != coupon.GetAttribute("Status"))
+                    return Lines("UNABLE TO VOID - COUPON " + coupon.GetAttribute("Number") + " STATUS " + coupon.GetAttribute("Status"));
+            foreach (XmlElement coupon in ticket.SelectNodes("Coupon"))
+                coupon.SetAttribute("Status", "VOID");
+            return Lines("ELECTRONIC TICKET VOIDED " + TicketNumber(ticket));
+        }
+
+        /// <summary>
+        /// Refunds the listed coupons of one document (all of them without a list); a
+        /// cancel-refund only on the day of issue.
+        /// </summary>
+        static List<string> Refund(string document, string couponList, bool cancelRefund)
+        {
+            XmlElement ticket = FindTicket(document);
+            if (null == ticket)
+                return Lines("TICKET NUMBER NOT FOUND");
+            if (cancelRefund && !IssuedToday(ticket))
+                return Lines("CANCEL REFUND NOT ALLOWED - TICKET NOT ISSUED TODAY");
+            List<XmlElement> coupons = ticket.SelectNodes("Coupon[@Document='" + document + "']").Cast<XmlElement>()
+                .Where(c => "" == couponList || couponList.Split('.').Contains(c.GetAttribute("Number"))).ToList();
+            if (0 == coupons.Count)
+                return Lines("NO SUCH COUPON");
+            foreach (XmlElement coupon in coupons)
+                if ("OPEN" != coupon.GetAttribute("Status") && "ARPT" != coupon.GetAttribute("Status"))
+                    return Lines("UNABLE TO REFUND - COUPON " + coupon.GetAttribute("Number") + " STATUS " + coupon.GetAttribute("Status"));
+            foreach (XmlElement coupon in coupons)
+                coupon.SetAttribute("Status", "RFND");
+            return Lines((cancelRefund ? "CANCEL REFUND" : "REFUND") + " ACCEPTED " + document + " COUPONS " + string.Join(".", coupons.Select(c => c.GetAttribute("Number"))));
+        }
+
+        #region Exchange
+
+        const string ExchangeHeader = "EXCHANGE FORMAT";
+        static readonly string[] exchangeLabels = { "ORIGINAL TICKET", "SEGMENTS", "FARE CURRENCY", "ORIGINAL FARE", "ORIGINAL TOTAL", "NEW FARE", "NEW TOTAL", "FARE BASIS", "ENDORSEMENT",
+            "TAX 1 AMOUNT", "TAX 1 CODE", "TAX 2 AMOUNT", "TAX 2 CODE", "TAX 3 AMOUNT", "TAX 3 CODE", "TAX 4 AMOUNT", "TAX 4 CODE", "TAX 5 AMOUNT", "TAX 5 CODE", "TAX 6 AMOUNT", "TAX 6 CODE",
+            "TAX 7 AMOUNT", "TAX 7 CODE", "TAX 8 AMOUNT", "TAX 8 CODE", "FORM OF PAYMENT" };
+        static readonly int[] exchangeLengths = { 13, 4, 3, 8, 8, 8, 8, 8, 20, 8, 2, 8, 2, 8, 2, 8, 2, 8, 2, 8, 2, 8, 2, 8, 2, 30 };
+        static Dictionary<string, string> pendingExchange;
+
+        /// <summary>
+        /// The exchange's fill-in format: blank without a ticket, else filled with what the host
+        /// knows of the ticket and the filed fare of its passenger. Each field is a &lt;TABSTOP/&gt;
+        /// followed by its value padded with dots to the field's length.
+        /// </summary>
+        static List<string> ExchangeFormat(string document)
+        {
+            string[] values = new string[exchangeLabels.Length];
+            if ("" != document)
+            {
+                XmlElement ticket = FindTicket(document);
+                if (null == ticket)
+                    return Lines("TICKET NUMBER NOT FOUND");
+                List<XmlElement> open = ticket.SelectNodes("Coupon").Cast<XmlElement>().Where(c => "OPEN" == c.GetAttribute("Status") || "ARPT" == c.GetAttribute("Status")).ToList();
+                if (0 == open.Count)
+                    return Lines("NO OPEN COUPONS TO EXCHANGE");
+                values[0] = ticket.GetAttribute("Number");
+                values[1] = string.Concat(open.Select(c => c.GetAttribute("Segment")));
+                values[2] = ticket.GetAttribute("Currency");
+                values[3] = ticket.GetAttribute("Fare");
+                values[4] = ticket.GetAttribute("Total");
+                XmlElement fare = (XmlElement)booking.SelectNodes("Fare").Cast<XmlElement>().FirstOrDefault(f => f.GetAttribute("Passengers").Split(' ').Contains(ticket.GetAttribute("Passenger")));
+                if (null != fare)
+                {
+                    int tax = 0;
+                    foreach (XmlElement element in fare.SelectNodes("Tax"))
+                        if (tax < 8)
+                        {
+                            values[9 + 2 * tax] = element.GetAttribute("Amount");
+                            values[10 + 2 * tax++] = element.GetAttribute("Code");
+                        }
+                }
+            }
+            StringBuilder format = new StringBuilder(ExchangeHeader);
+            for (int i = 0; i < exchangeLabels.Length; i++)
+                format.Append((0 == i % 3 ? CR : " ") + exchangeLabels[i] + "<TABSTOP/>" + (values[i] ?? "").PadRight(exchangeLengths[i], '.'));
+            return Lines(format.ToString());
+        }
+
+        /// <summary>
+        /// Reads a filled exchange format: issues the new ticket at once, or asks for the form of
+        /// payment of an additional collection first.
+        /// </summary>
+        static List<string> Exchange(string entry)
+        {
+            string[] fields = entry.Replace("\r", "").Replace("\n", "").Split(new[] { "<TABSTOP/>" }, StringSplitOptions.None);
+            if (fields.Length != exchangeLabels.Length + 1)
+                return Lines("FORMAT NOT RECOGNISED");
+            Dictionary<string, string> values = new Dictionary<string, string>();
+            for (int i = 0; i < exchangeLabels.Length; i++)
+                values[exchangeLabels[i]] = fields[i + 1].Substring(0, Math.Min(exchangeLengths[i], fields[i + 1].Length)).TrimEnd('.').Trim();
+            XmlElement ticket = FindTicket(values["ORIGINAL TICKET"]);
+            decimal oldTotal, newTotal;
+            if (null == ticket || ticket.ParentNode != booking)
+                return Lines("TICKET NUMBER NOT FOUND");
+            if (!decimal.TryParse(values["NEW TOTAL"], NumberStyles.Number, CultureInfo.InvariantCulture, out newTotal) || "" == values["NEW FARE"])
+                return Lines("NEW FARE AND TOTAL REQUIRED");
+            if ("" == values["FORM OF PAYMENT"])
+                return Lines("FORM OF PAYMENT REQUIRED");
+            decimal.TryParse(ticket.GetAttribute("Total"), NumberStyles.Number, CultureInfo.InvariantCulture, out oldTotal);
+            pendingExchange = values;
+            if (newTotal > oldTotal)
+                return Lines("ADDITIONAL COLLECTION " + values["FARE CURRENCY"] + " " + (newTotal - oldTotal).ToString("0.00", CultureInfo.InvariantCulture), "ENTER FORM OF PAYMENT WITH TKXP/");
+            return IssueExchange(null);
+        }
+
+        /// <summary>
+        /// Issues the new ticket of the pending exchange and marks the old ticket's coupons
+        /// EXCHANGED.
+        /// </summary>
+        static List<string> IssueExchange(string additionalPayment)
+        {
+            if (null == pendingExchange)
+                return Lines("NO EXCHANGE PENDING");
+            Dictionary<string, string> values = pendingExchange;
+            pendingExchange = null;
+            XmlElement old = FindTicket(values["ORIGINAL TICKET"]);
+            string prefix = old.GetAttribute("Number").Substring(0, 3);
+            long highest = data.SelectNodes("//Coupon/@Document").Cast<XmlNode>().Select(n => n.Value).Where(n => n.StartsWith(prefix)).Max(n => long.Parse(n));
+            string number = (highest + 1).ToString().PadLeft(13, '0');
+
+            XmlElement ticket = data.CreateElement("Ticket");
+            ticket.SetAttribute("Number", number);
+            ticket.SetAttribute("Passenger", old.GetAttribute("Passenger"));
+            ticket.SetAttribute("Plating", old.GetAttribute("Plating"));
+            ticket.SetAttribute("Date", DateTime.Today.ToString("yyyy-MM-dd"));
+            ticket.SetAttribute("Currency", values["FARE CURRENCY"]);
+            ticket.SetAttribute("Fare", values["NEW FARE"]);
+            ticket.SetAttribute("Total", values["NEW TOTAL"]);
+            ticket.SetAttribute("FormOfPayment", values["FORM OF PAYMENT"] + (null != additionalPayment ? "/" + additionalPayment : ""));
+            int couponNumber = 1;
+            foreach (XmlElement coupon in old.SelectNodes("Coupon").Cast<XmlElement>().Where(c => values["SEGMENTS"].Contains(c.GetAttribute("Segment"))).ToList())
+            {
+                XmlElement issued = (XmlElement)ticket.AppendChild(data.CreateElement("Coupon"));
+                issued.SetAttribute("Document", number);
+                issued.SetAttribute("Number", (couponNumber++).ToString());
+                issued.SetAttribute("Segment", coupon.GetAttribute("Segment"));
+                issued.SetAttribute("Status", "OPEN");
+                coupon.SetAttribute("Status", "EXCHANGED");
+            }
+            ((XmlElement)old.AppendChild(data.CreateElement("Exchanged"))).SetAttribute("Number", number);
+            booking.InsertAfter(ticket, old);
+            return Lines("ELECTRONIC TICKET ISSUED " + number, "EXCHANGED FOR " + TicketNumber(old));
+        }
+
+        #endregion
 
         static List<string> CancelFare(int number)
         {
