@@ -300,10 +300,10 @@ namespace Fenvato.TicketManager
             this.selectedIndexChangedFinished = false;
             if (null != this.etktComboBox) {
                 if (null != this.etktComboBox.Items) {
-                    // With a single entry there is no list to pick from, so the branch below shows
-                    // the reservation's own display or the separately entered ticket instead of a
-                    // *TE position.
-                    if (this.etktComboBox.Items.Count > 1) {
+                    // With a single entry there is no list to pick from, and a list of passengers
+                    // names no ticket, so the branch below shows the reservation's own display or
+                    // the separately entered ticket instead of a *TE position.
+                    if (this.etktComboBox.Items.Count > 1 && !noTickets) {
                         if (this.etktComboBox.SelectedIndex > -1) {
                             if (!noTickets) {
                                 // tktLink maps a combo index to the chunk's position, since
@@ -331,7 +331,7 @@ namespace Fenvato.TicketManager
                         }
                     }
                     else {
-                        List<string> data = Host.GetRawTEData(this.ticketingRecordNotFound ? "*TE/" + this.ticketNumberToRetrieve : "*HTE");
+                        List<string> data = Host.GetRawTEData(this.ticketingRecordNotFound && null != this.ticketNumberToRetrieve ? "*TE/" + this.ticketNumberToRetrieve : "*HTE");
                         if(data!=null && data.Count!=0 && data[0] == "IGNORE AND RE-ENTER\r") {
                             if(new IgnoreAndReEnterConfirmation().UserAcceptedIgnoreAndReEntry) {
                                 Host.MakeTerminalEntry("IR");

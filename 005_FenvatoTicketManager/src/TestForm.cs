@@ -63,10 +63,13 @@ namespace Fenvato.TicketManager
             }
         }
 
+        private void TestForm_Load(object sender, EventArgs e)
+        {
+            SendEntries();
+        }
+
         private void TestForm_Shown(object sender, EventArgs e)
         {
-            Application.DoEvents();
-            SendEntries();
             if (!_waitForAgent)
             {
                 DialogResult = DialogResult.OK;
@@ -126,6 +129,7 @@ namespace Fenvato.TicketManager
             this.Name = "TestForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Host entries";
+            this.Load += new System.EventHandler(this.TestForm_Load);
             this.Shown += new System.EventHandler(this.TestForm_Shown);
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -73,7 +73,7 @@ namespace Fenvato.GDTools
         /// </summary>
         public static List<string> GetRawTicketHTEData(string ticketNumber)
         {
-            return null == ticketNumber ? GetRawTicketHTEData() : GetRawTEData("*TE/" + ticketNumber.Replace(" ", ""));
+            return null == ticketNumber ? GetRawTicketHTEData() : GetRawTEData("*TE/" + ticketNumber.Replace(" ", "").PadLeft(13, '0'));
         }
 
         /// <summary>
@@ -183,7 +183,8 @@ namespace Fenvato.GDTools
         /// </summary>
         public static ETicket GetETicket(string ticketNumber)
         {
-            XmlElement answer = Submit("<ETicketRetrieve" + Attribute("Number", ticketNumber.Replace(" ", "")) + " />");
+            // Numbers that went through a long lose the airline code's leading zeros.
+            XmlElement answer = Submit("<ETicketRetrieve" + Attribute("Number", ticketNumber.Replace(" ", "").PadLeft(13, '0')) + " />");
             if ("ETicket" != answer.Name)
                 return null;
             ETicket ticket = new ETicket();

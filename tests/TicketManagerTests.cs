@@ -1,0 +1,214 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using Fenvato.GDTools;
+using Fenvato.TicketManager;
+using Viewpoint;
+using Xunit;
+
+namespace Fenvato.Tests
+{
+    public class TicketManagerTests
+    {
+        public TicketManagerTests()
+        {
+            ViewpointSrv.Restart();
+            ProgramFolder.EnsureCarrierData();
+        }
+
+        /// <summary>
+        /// Opens the main window on the open booking, runs the test's steps on it while answering
+        /// the dialogs they open, and gives the dialogs' texts.
+        /// </summary>
+        static List<string> WithMainWindow(Action<Form1> steps, Func<Form, string, DialogResult> answer)
+        {
+            return Dialogs.Answer(() =>
+            {
+                using (Form1 form = new Form1())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    steps(form);
+                    form.Close();
+                }
+            }, answer);
+        }
+
+        static string[] Listed(Form1 form)
+        {
+            return Dialogs.Find<ComboBox>(form, "etktComboBox").Items.Cast<string>().ToArray();
+        }
+
+        static string Display(Form1 form)
+        {
+            return Dialogs.Find<TextBox>(form, "textBox1").Text;
+        }
+
+        static void Select(Form1 form, int index)
+        {
+            Dialogs.Find<ComboBox>(form, "etktComboBox").SelectedIndex = index;
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void MainWindowListsTheTicketsAndShowsTheSelectedOne()
+        {
+            List<string> dialogs = WithMainWindow(form =>
+            {
+                Assert.Equal("Ready", Dialogs.Find<StatusStrip>(form, "statusStrip1").Items[0].Text);
+                Assert.Equal(new[] { "SMITH/JOHN   0017654321001-002", "SMITH/EMMA   1257654321003" }, Listed(form));
+                Assert.StartsWith("TKT: 001 7654 321001-002     NAME: SMITH/JOHN", Display(form));
+                Select(form, 1);
+                Assert.StartsWith("TKT: 125 7654 321003     NAME: SMITH/EMMA", Display(form));
+            }, (f, t) => DialogResult.OK);
+            Assert.Empty(dialogs);
+        }
+
+        [Fact]
+        public void BookingWithoutTicketsAsksForANumberBeforeVoidRevalidateOrExchange()
+        {
+            Host.MakeTerminalEntry("*R4TNW8");
+            int asked = 0;
+            List<string> dialogs = WithMainWindow(form =>
+            {
+                Assert.Equal("Passengers:", Dialogs.Find<Label>(form, "label1").Text);
+                Assert.Equal(new[] { "JONES/PETER", "JONES/MARY", "JONES/TOM" }, Listed(form));
+                Assert.Contains("TICKETING RECORD NOT FOUND", Display(form));
+
+                Dialogs.Click(form, "revalidateButton");
+                Assert.Contains("TICKETING RECORD NOT FOUND", Display(form));
+                Assert.Equal(new[] { "JONES/PETER", "JONES/MARY", "JONES/TOM" }, Listed(form));
+
+                Dialogs.Click(form, "voidButton");
+                Assert.Equal(new[] { "BROWN/DAVID   2207654321010" }, Listed(form));
+                Assert.StartsWith("TKT: 220 7654 321010     NAME: BROWN/DAVID", Display(form));
+            }, (f, text) =>
+            {
+                if ("Ticket not found" != text || ++asked < 2)
+                    return DialogResult.Cancel;
+                f.Controls.OfType<TextBox>().Single().Text = "2207654321010";
+                return DialogResult.OK;
+            });
+            Assert.Equal(new[] { "Ticket not found", "Ticket not found", "ETicket Void" }, dialogs);
+        }
+
+        [Fact]
+        public void IgnoreAndReEnterIsSentOnlyWhenTheAgentAgrees()
+        {
+            Host.MakeTerminalEntry("*M2PLQ5");
+            List<string> refused = WithMainWindow(form =>
+            {
+                Assert.Equal(new[] { "BROWN/DAVID" }, Listed(form));
+                Assert.StartsWith("IGNORE AND RE-ENTER", Display(form));
+            }, (f, t) => DialogResult.No);
+            Assert.Equal(2, refused.Count);
+            Assert.All(refused, text => Assert.StartsWith("The Host needs you to ignore", text));
+
+            List<string> accepted = WithMainWindow(form =>
+            {
+                Assert.Equal(new[] { "BROWN/DAVID   2207654321010" }, Listed(form));
+                Assert.StartsWith("TKT: 220 7654 321010", Display(form));
+            }, (f, t) => DialogResult.Yes);
+            Assert.Single(accepted);
+        }
+
+        [Fact]
+        public void CouponsAreMappedToTheirSegmentsFromTheSegmentDisplay()
+        {
+            Dictionary<string, Dictionary<string, string>> map = Helper.GetCouponToSegmentMap(false);
+            Assert.Equal(new Dictionary<string, string> { { "1", "1" }, { "2", "2" } }, map["0017654321001"]);
+            Assert.Equal(new Dictionary<string, string> { { "1", "3" } }, map["0017654321002"]);
+            Assert.Equal(new Dictionary<string, string> { { "1", "1" }, { "2", "2" }, { "3", "3" } }, map["1257654321003"]);
+        }
+
+        static DialogResult RevalidateAll(Form f, string nvb)
+        {
+            if (!(f is RevalidateForm))
+                return DialogResult.OK;
+            Dialogs.Click(f, "selectAllButton");
+            Dialogs.Find<CheckBox>(f, "cbConfirm").Checked = true;
+            Dialogs.Find<TextBox>(f, "nvbTextBox").Text = nvb;
+            Dialogs.Click(f, "button2");
+            return DialogResult.None;
+        }
+
+        [Fact]
+        public void RevalidationSendsTkretsPerOpenCouponAndOffloadsACheckedInBACoupon()
+        {
+            string nvb = DateTime.Today.AddDays(5).ToString("ddMMM", System.Globalization.CultureInfo.InvariantCulture).ToUpper();
+            List<string> john = WithMainWindow(form => Dialogs.Click(form, "revalidateButton"), (f, t) => RevalidateAll(f, nvb));
+            Assert.Equal("ETicket Revalidate", john[0]);
+            Assert.StartsWith("Revalidation successful of coupon BA 117", john[1]);
+            Assert.StartsWith("Revalidation successful of coupon AA 1", john[2]);
+            Assert.Equal("This airline does not support the revalidation process", john[3]);
+            Assert.Contains("OPEN    " + nvb + DateTime.Today.AddDays(5).ToString("yy"), string.Concat(Host.GetRawTicketHTEData("0017654321001")));
+
+            List<string> emma = WithMainWindow(form =>
+            {
+                Select(form, 1);
+                Dialogs.Click(form, "revalidateButton");
+            }, (f, t) => RevalidateAll(f, ""));
+            Assert.StartsWith("Revalidation failed for coupon BA 117", emma[1]);
+            Assert.Equal("This airline does not support the revalidation process", emma[2]);
+            Assert.Contains("SI BA OFLD BA117/LHRJFK/", string.Concat(Host.MakeTerminalEntry("*SI")));
+        }
+
+        [Fact]
+        public void DisplayColoursAreKeptForTheNextRun()
+        {
+            Fenvato.TicketManager.Properties.Settings settings = Fenvato.TicketManager.Properties.Settings.Default;
+            try
+            {
+                Color chosen = Color.Empty;
+                WithMainWindow(form =>
+                {
+                    chosen = form.BackColor;
+                    Dialogs.Find<MenuStrip>(form, "menuStrip1").Items.OfType<ToolStripMenuItem>().Single().DropDownItems[0].PerformClick();
+                }, (f, t) => DialogResult.OK);
+                settings.Reload();
+                Assert.Equal(chosen.ToArgb(), settings.BackColor.ToArgb());
+                WithMainWindow(form => Assert.Equal(chosen.ToArgb(), Dialogs.Find<TextBox>(form, "textBox1").BackColor.ToArgb()), (f, t) => DialogResult.OK);
+            }
+            finally
+            {
+                settings.Reset();
+            }
+        }
+
+        [Fact]
+        public void ShowCommandsShowsEachEntryAndItsAnswer()
+        {
+            string shown = null;
+            TestForm testForm = new TestForm(true);
+            testForm.data = "*FF";
+            Dialogs.Answer(() => Assert.Equal(DialogResult.OK, testForm.ShowDialog()), (f, t) =>
+            {
+                Application.DoEvents();
+                shown = f.Controls.OfType<TextBox>().Single().Text;
+                return DialogResult.OK;
+            });
+            Assert.StartsWith("> *FF", shown);
+            Assert.Contains("FQ1 P1.SMITH/JOHN", shown);
+            Assert.StartsWith("FILED FARES K7QX2M", testForm.response);
+        }
+
+        [Fact]
+        public void ExchangeIsRefusedWhenRapidRepriceIsInstalledForThePlatingCarrier()
+        {
+            const string key = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall\FenvatoTestRapidReprice";
+            Microsoft.Win32.Registry.CurrentUser.CreateSubKey(key).SetValue("DisplayName", "Rapid Reprice Test");
+            try
+            {
+                List<string> dialogs = WithMainWindow(form => Dialogs.Click(form, "exchangeButton"), (f, t) => DialogResult.OK);
+                Assert.Equal(new[] { "Rapid Reprice is installed please use it for Manual Fares" }, dialogs);
+            }
+            finally
+            {
+                Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(key);
+                Fenvato.TicketManager.Properties.Settings.Default.Reset();
+            }
+        }
+    }
+}
