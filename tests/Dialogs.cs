@@ -37,6 +37,14 @@ namespace Fenvato.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        /// <summary>
+        /// None for a dialog that closed itself with a result, else Cancel to close it.
+        /// </summary>
+        public static DialogResult ClosedOrCancel(Form dialog)
+        {
+            return DialogResult.None == dialog.DialogResult ? DialogResult.Cancel : DialogResult.None;
+        }
+
         public static void Click(Control parent, string buttonName)
         {
             Find<Button>(parent, buttonName).PerformClick();
