@@ -1300,18 +1300,16 @@ namespace Fenvato.TicketManager
                     int codePos = i;
                     int amountPos = i - 1;
 
-                    // The pair is read only when both fields are filled. Otherwise the position is
-                    // treated as empty, only the first such code position is kept, and the scan
-                    // stops once an overflow code has already been recorded.
-                    if (-1 != _positionOverflowCode && !_fif.IsEmpty(codePos) && !_fif.IsEmpty(amountPos))
+                    // The pair is read only when both fields are filled, and the first overflowing
+                    // XT is kept. Otherwise the position is treated as empty, only the first such
+                    // code position is kept, and the scan stops once an overflow code has already
+                    // been recorded.
+                    if (!_fif.IsEmpty(codePos) && !_fif.IsEmpty(amountPos))
                     {
-                        // The value at the code position is read as the amount and the value at
-                        // the amount position as the code; any change to the field layout has to
-                        // keep both reads in step.
-                        string taxAmount = _fif.GetValue(codePos);
-                        string taxCode = _fif.GetValue(amountPos);
+                        string taxAmount = _fif.GetValue(amountPos);
+                        string taxCode = _fif.GetValue(codePos);
 
-                        if ("XT" == taxCode.ToUpper() && taxAmount.Length > 6)
+                        if (-1 == _positionOverflowCode && "XT" == taxCode.ToUpper() && taxAmount.Length > 6)
                             _positionOverflowCode = codePos;
                     }
                     else
@@ -1326,9 +1324,8 @@ namespace Fenvato.TicketManager
             }
             public void Apply()
             {
-                // The body runs only while _positionOverflowCode is still -1. In that case
-                // amountPos becomes -2 and the reads use those positions.
-                if(-1 == _positionOverflowCode)
+                // The body runs only when an overflow code was found.
+                if(-1 != _positionOverflowCode)
                 {
                     int amountPos = _positionOverflowCode - 1;
                     string overflowCode = _fif.GetValue(_positionOverflowCode);
