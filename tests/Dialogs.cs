@@ -56,6 +56,7 @@ namespace Fenvato.Tests
         public static List<string> Answer(System.Action action, Func<Form, string, DialogResult> answer)
         {
             List<string> texts = new List<string>();
+            Exception failure = null;
             HashSet<Form> answered = new HashSet<Form>();
             Timer timer = new Timer();
             timer.Interval = 50;
@@ -72,7 +73,15 @@ namespace Fenvato.Tests
                     {
                         string text = TextOf(form);
                         texts.Add(text);
-                        DialogResult result = answer(form, text);
+                        DialogResult result = DialogResult.Cancel;
+                        try
+                        {
+                            result = answer(form, text);
+                        }
+                        catch (Exception ex)
+                        {
+                            failure = failure ?? ex;
+                        }
                         if (DialogResult.None != result && !form.IsDisposed)
                             form.DialogResult = result;
                     }));
@@ -88,6 +97,8 @@ namespace Fenvato.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (null != failure)
+                throw new Exception("An answer failed: " + failure, failure);
             return texts;
         }
     }

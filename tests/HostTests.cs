@@ -96,7 +96,7 @@ namespace Fenvato.Tests
         public void ManualFareIsStoredThenRefusedAtEndTransactAsDuplicate()
         {
             string error;
-            Assert.True(Host.StoreManualFare("<StoreManualFare_1_0><GenQuoteDetails><UniqueKey>0001</UniqueKey><BaseFareCurrency>USD</BaseFareCurrency><BaseFareAmt>1000.00</BaseFareAmt><TotAmt>1067.50</TotAmt></GenQuoteDetails>" +
+            Assert.True(Host.StoreManualFare("<StoreManualFare_1_0><GenQuoteDetails><UniqueKey>0001</UniqueKey><BaseFareCurrency>USD</BaseFareCurrency><BaseFareAmt>1000.00</BaseFareAmt><TotAmt>1067.50</TotAmt><TaxDataAry><TaxData><Country>US</Country><Amt>54.00</Amt></TaxData><TaxData><Country>XF</Country><Amt>13.50</Amt></TaxData></TaxDataAry></GenQuoteDetails>" +
                 "<AssocPsgrs><PsgrAry><Psgr><AbsNameNum>01</AbsNameNum></Psgr></PsgrAry></AssocPsgrs><AssocSegs><SegNumAry><SegNum>001</SegNum><SegNum>002</SegNum><SegNum>003</SegNum></SegNumAry></AssocSegs></StoreManualFare_1_0>", out error));
             Assert.Equal(3, Host.GetCurrentPnr(true).FiledFares.Count);
 

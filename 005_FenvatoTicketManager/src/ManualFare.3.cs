@@ -98,7 +98,6 @@ namespace Fenvato.TicketManager
                         PnrSegment pnrSegment = new PnrSegment();
                         pnrSegment.Segment = segment.SegmentNumber + ". " + segment.Vendor + " " + segment.FlightNumber + " " + segment.BookingClass + " " +
                             segment.StartDate.ToString("ddMMM", System.Globalization.CultureInfo.InvariantCulture).ToUpper() + " " + segment.StartAirport + segment.EndAirport;
-                        pnrSegment.Select = true;
                         info.Segments.Add(pnrSegment);
                     }
                     paxTypeCodeInfoList.Add(info);
@@ -297,6 +296,23 @@ namespace Fenvato.TicketManager
             if (0 == menu.Items.Count)
                 menu.Items.Add("No fare bases found for " + segment.StartAirport + segment.EndAirport + " " + segment.Vendor).Enabled = false;
             menu.Show(bFareBasisLookup, new System.Drawing.Point(0, bFareBasisLookup.Height));
+        }
+
+        // The grids take new rows from these buttons: Mono's grids fail when the agent types in
+        // their new row.
+        private void bAddTax_Click(object sender, EventArgs e)
+        {
+            ((SafeBindingSource)dgvTaxes.DataSource).AddNew();
+        }
+
+        private void bAddZP_Click(object sender, EventArgs e)
+        {
+            ((SafeBindingSource)dgvZP_Breakdown.DataSource).AddNew();
+        }
+
+        private void bAddPFC_Click(object sender, EventArgs e)
+        {
+            ((SafeBindingSource)dgvPFCs.DataSource).AddNew();
         }
 
         private void closeButton_Click(object sender, EventArgs e)

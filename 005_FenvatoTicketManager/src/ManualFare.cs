@@ -317,13 +317,13 @@ namespace Fenvato.TicketManager
 
                     if (isDuplicate)
                     {
-                        // The duplicate case opens the test form with a single FX command named
-                        // after the count of filed fares. For example, 2 filed fares give "FX2".
+                        // The duplicate case opens the test form with a single FX command that
+                        // cancels the fare just stored. For example, 2 filed fares give "FX3".
                         TestForm t = new TestForm(false);
                         List<string> commands = new List<string>();
                         List<string> data = new List<string>();
 
-                        string fareName = "FX" + FiledFares.Count;
+                        string fareName = "FX" + (FiledFares.Count + 1);
                         data.Add(fareName);
                         commands.Add(fareName);
 

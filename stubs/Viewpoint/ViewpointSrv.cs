@@ -568,7 +568,8 @@ namespace Viewpoint
 
         /// <summary>
         /// Files the fare that a manual fare request describes: its passengers and segments from
-        /// the associations, amounts, taxes and construction from the first quote.
+        /// the associations, amounts, taxes and construction from the first quote, and each
+        /// passenger type's quote.
         /// </summary>
         static string StoreManualFare(XmlElement request)
         {
@@ -582,6 +583,16 @@ namespace Viewpoint
             XmlNode quote = request.SelectSingleNode("//GenQuoteDetails[UniqueKey='0001']");
             if (null == quote || "" == Text(quote, "BaseFareAmt"))
                 return "<Error>FARE AMOUNT MISSING</Error>";
+            foreach (XmlNode quoteDetails in request.SelectNodes("//GenQuoteDetails"))
+            {
+                decimal sum = 0, amount;
+                foreach (string part in new[] { "" != Text(quoteDetails, "EquivAmt") ? Text(quoteDetails, "EquivAmt") : Text(quoteDetails, "BaseFareAmt") }
+                    .Concat(quoteDetails.SelectNodes("TaxDataAry/TaxData[not(Exempt='Y')]/Amt").Cast<XmlNode>().Select(n => n.InnerText.Trim())))
+                    if (decimal.TryParse(part, NumberStyles.Number, CultureInfo.InvariantCulture, out amount))
+                        sum += amount;
+                if (!decimal.TryParse(Text(quoteDetails, "TotAmt"), NumberStyles.Number, CultureInfo.InvariantCulture, out amount) || amount != sum)
+                    return "<Error>TOTAL DOES NOT MATCH FARE AND TAXES</Error>";
+            }
 
             XmlElement fare = data.CreateElement("Fare");
             fare.SetAttribute("Number", (booking.SelectNodes("Fare").Count + 1).ToString());
@@ -622,6 +633,14 @@ namespace Viewpoint
             if (null != breakdown)
                 foreach (XmlNode item in breakdown.SelectNodes("BreakdownAry/Breakdown"))
                     AddCharge(fare, "ZP", Text(item, "Airp"), Text(item, "Amt"), Text(breakdown, "Currency"));
+            foreach (XmlNode quoteDetails in request.SelectNodes("//GenQuoteDetails"))
+            {
+                XmlElement perType = (XmlElement)fare.AppendChild(data.CreateElement("Quote"));
+                perType.SetAttribute("PassengerType", Text(request, "//AgntEnteredPsgrDescInfo[UniqueKey='" + Text(quoteDetails, "UniqueKey") + "']/AgntEnteredPsgrDesc"));
+                perType.SetAttribute("Currency", Text(quoteDetails, "BaseFareCurrency"));
+                perType.SetAttribute("BaseFare", Text(quoteDetails, "BaseFareAmt"));
+                perType.SetAttribute("Total", Text(quoteDetails, "TotAmt"));
+            }
             booking.AppendChild(fare);
             return "<StoreManualFareReply><FareNum>" + fare.GetAttribute("Number") + "</FareNum><OK /></StoreManualFareReply>";
         }
