@@ -80,7 +80,7 @@ namespace Fenvato.TicketManager
         /// The field names of a fill-in format: the text before each &lt;TABSTOP/&gt;, after the
         /// previous field's dots and the last line break.
         /// </summary>
-        public static List<string> GetFieldNames(string format)
+        private static List<string> GetFieldNames(string format)
         {
             List<string> names = new List<string>();
             string[] parts = format.Replace("\r", "").Replace("\n", "").Split(new string[] { "<TABSTOP/>" }, StringSplitOptions.None);
