@@ -71,8 +71,9 @@ namespace Fenvato.TicketManager
         }
 
         /// <summary>
-        /// Button2 has DialogResult OK, so setting None below is what keeps the dialog open until
-        /// the confirmation box is ticked.
+        /// Button2 has no DialogResult of its own: under Mono a button's DialogResult closes the
+        /// dialog even when Click sets None. The dialog stays open until the confirmation box is
+        /// ticked, and only then takes OK.
         /// </summary>
         void button2_Click(object sender, EventArgs e)
         {
@@ -84,6 +85,7 @@ namespace Fenvato.TicketManager
                 this.DialogResult = DialogResult.None;
                 return;
             }
+            this.DialogResult = DialogResult.OK;
 
             List<ETicketCoupon> selectedCoupons = new List<ETicketCoupon>();
             List<ETicketCoupon> eTicketCoupons = eTicketCouponsList[currentIndex];
@@ -711,7 +713,6 @@ namespace Fenvato.TicketManager
             // button2
             // 
             this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.button2.Location = new System.Drawing.Point(405, 275);
             this.button2.Name = "button2";
             this.button2.Size = new System.Drawing.Size(75, 23);
