@@ -26,7 +26,7 @@ namespace Fenvato.Tests
         /// Mono makes a dialog visible before its Load has run; it keeps whether the dialog has been
         /// shown, after its Load, in shown_raised.
         /// </summary>
-        static bool IsLoaded(Form form)
+        public static bool IsLoaded(Form form)
         {
             FieldInfo loaded = typeof(Form).GetField("shown_raised", BindingFlags.Instance | BindingFlags.NonPublic);
             return null == loaded || (bool)loaded.GetValue(form);

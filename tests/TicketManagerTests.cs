@@ -156,24 +156,100 @@ namespace Fenvato.Tests
         }
 
         [Fact]
-        public void DisplayColoursAreKeptForTheNextRun()
+        public void RevalidateStaysOpenUntilTheSegmentsAreConfirmed()
         {
-            Fenvato.TicketManager.Properties.Settings settings = Fenvato.TicketManager.Properties.Settings.Default;
+            bool open = false;
+            List<string> dialogs = WithMainWindow(form => Dialogs.Click(form, "revalidateButton"), (f, t) =>
+            {
+                if (!(f is RevalidateForm))
+                    return DialogResult.OK;
+                bool closed = false;
+                f.FormClosed += delegate { closed = true; };
+                Dialogs.Click(f, "button2");
+                open = !closed;
+                return DialogResult.Cancel;
+            });
+            Assert.StartsWith("Please double check", dialogs[1]);
+            Assert.True(open);
+        }
+
+        /// <summary>
+        /// Starts the program as it starts itself, in a domain of its own, so that it reads its
+        /// built config and keeps its settings where it does; runs steps on its main window, then
+        /// closes it. Gives the display's colours as the steps left them.
+        /// </summary>
+        static int[] RunProgram(Action<Form1> steps)
+        {
+            // Xlib has one error handler for the process; the program's domain sets its own, which
+            // goes with the domain, so the one before is put back after.
+            IntPtr errorHandler = XSetErrorHandler(IntPtr.Zero);
+            XSetErrorHandler(errorHandler);
+            AppDomainSetup setup = new AppDomainSetup();
+            setup.ApplicationBase = AppDomain.CurrentDomain.BaseDirectory;
+            setup.ConfigurationFile = typeof(Form1).Assembly.Location + ".config";
+            AppDomain domain = AppDomain.CreateDomain("Fenvato.TicketManager", null, setup);
             try
             {
-                Color chosen = Color.Empty;
-                WithMainWindow(form =>
-                {
-                    chosen = form.BackColor;
-                    Dialogs.Find<MenuStrip>(form, "menuStrip1").Items.OfType<ToolStripMenuItem>().Single().DropDownItems[0].PerformClick();
-                }, (f, t) => DialogResult.OK);
-                settings.Reload();
-                Assert.Equal(chosen.ToArgb(), settings.BackColor.ToArgb());
-                WithMainWindow(form => Assert.Equal(chosen.ToArgb(), Dialogs.Find<TextBox>(form, "textBox1").BackColor.ToArgb()), (f, t) => DialogResult.OK);
+                domain.SetData("steps", steps);
+                domain.DoCallBack(RunProgramInThisDomain);
+                return (int[])domain.GetData("colours");
             }
             finally
             {
-                settings.Reset();
+                AppDomain.Unload(domain);
+                XSetErrorHandler(errorHandler);
+            }
+        }
+
+        [System.Runtime.InteropServices.DllImport("libX11")]
+        static extern IntPtr XSetErrorHandler(IntPtr handler);
+
+        static void RunProgramInThisDomain()
+        {
+            Action<Form1> steps = (Action<Form1>)AppDomain.CurrentDomain.GetData("steps");
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form1 form = Application.OpenForms.OfType<Form1>().FirstOrDefault();
+                if (null == form || !form.Visible || !Dialogs.IsLoaded(form))
+                    return;
+                timer.Stop();
+                form.BeginInvoke(new MethodInvoker(delegate
+                {
+                    steps(form);
+                    TextBox display = Dialogs.Find<TextBox>(form, "textBox1");
+                    AppDomain.CurrentDomain.SetData("colours", new[] { display.BackColor.ToArgb(), display.ForeColor.ToArgb() });
+                    form.Close();
+                }));
+            };
+            timer.Start();
+            Dialogs.Answer(() => AppDomain.CurrentDomain.ExecuteAssembly(typeof(Form1).Assembly.Location), (f, t) => DialogResult.OK);
+        }
+
+        static void ChooseBackgroundColour(Form1 form)
+        {
+            Dialogs.Find<MenuStrip>(form, "menuStrip1").Items.OfType<ToolStripMenuItem>().Single().DropDownItems[0].PerformClick();
+        }
+
+        [Fact]
+        public void DisplayColoursAreKeptForTheNextRun()
+        {
+            // A new user: Mono keeps the user's settings under XDG_DATA_HOME, here a folder of the test's.
+            string dataHome = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), System.IO.Path.GetRandomFileName());
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
+            try
+            {
+                int[] chosen = RunProgram(ChooseBackgroundColour);
+                Assert.NotEqual(Color.Blue.ToArgb(), chosen[0]);
+                Assert.Equal(chosen, RunProgram(form => { }));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_DATA_HOME", dataHome);
+                if (System.IO.Directory.Exists(folder))
+                    System.IO.Directory.Delete(folder, true);
             }
         }
 

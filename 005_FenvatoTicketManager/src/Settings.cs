@@ -16,6 +16,17 @@ namespace Fenvato.TicketManager.Properties
             get { return defaultInstance; }
         }
 
+        /// <summary>
+        /// Mono writes a setting still at its default as an empty value, so each one is set to its
+        /// own value first and is written as it is.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsPropertyValue value in PropertyValues)
+                value.PropertyValue = value.PropertyValue;
+            base.Save();
+        }
+
         [UserScopedSetting]
         [DefaultSettingValue("Blue")]
         public Color BackColor
