@@ -51,6 +51,29 @@ namespace Fenvato.Tests
         }
 
         [Fact]
+        public void AWrapperKeepsWritingToTheElementItMadePermanent()
+        {
+            Request request = new Request();
+            var airline = request.UpdateModifiersMods.PlatingAirVMod.AirV;
+            airline.SetValue("BA");
+            airline.SetValue("AA");
+            Assert.Contains("<UpdateModifiersMods><PlatingAirVMod><AirV>AA</AirV></PlatingAirVMod></UpdateModifiersMods></DocProdFareRequote_1_0>", request.GetTheXmlDocumentAsString());
+            airline.SetValue((string)null);
+            Assert.DoesNotContain("AirV", request.GetTheXmlDocumentAsString());
+        }
+
+        [Fact]
+        public void EveryProvisionalChildIsStrippedFromTheHandedOutDocument()
+        {
+            Request request = new Request("<DocProdFareRequote_1_0><A xmlns=\"temporary\"/><B xmlns=\"temporary\"/><C xmlns=\"temporary\"/></DocProdFareRequote_1_0>");
+            Assert.DoesNotContain("temporary", request.GetTheXmlDocumentAsString());
+
+            request = new Request("<DocProdFareRequote_1_0><A xmlns=\"temporary\"/><B xmlns=\"temporary\">1</B></DocProdFareRequote_1_0>");
+            request.UpdateModifiersMods.TourCode.Rules.SetValue("IT1");
+            Assert.Contains("<DocProdFareRequote_1_0><B>1</B><UpdateModifiersMods><TourCode><Rules>IT1</Rules></TourCode></UpdateModifiersMods></DocProdFareRequote_1_0>", request.GetTheXmlDocumentAsString());
+        }
+
+        [Fact]
         public void TypesOfTourExcludeEachOther()
         {
             Adapter adapter = new Adapter(new Request());

@@ -77,11 +77,14 @@ public class Nod : IEnumerable
     // and dropped if it is empty.
     if (!setReadOnlyFlagTo && null!=_parentNode)
     {
-      XmlNamespaceManager xnm=new XmlNamespaceManager(_parentNode.OwnerDocument.NameTable);
+      // A node built from XML text has the document itself as its parent, which has no owner.
+      XmlNamespaceManager xnm=new XmlNamespaceManager((_parentNode.OwnerDocument ?? (XmlDocument)_parentNode).NameTable);
       xnm.AddNamespace("temporary", "temporary");
       XmlNodeList xnl=_parentNode.SelectNodes("temporary:*",xnm);
-      foreach (XmlNode xn in xnl)
+      // The list is read whole by Count first, so removing one element doesn't end the walk.
+      for (int i=0;i<xnl.Count;i++)
       {
+        XmlNode xn=xnl[i];
         if (""!=xn.InnerText)
           MakePermanent(xn);
         else
@@ -350,8 +353,8 @@ public class Nod : IEnumerable
     {
       _node.InnerText=value;
       // Writing a value moves the element out of the "temporary" namespace into the document
-      // proper.
-      MakePermanent(_node);
+      // proper, and this node then wraps the permanent copy.
+      _node=MakePermanent(_node);
     }
 	}
 
@@ -375,13 +378,14 @@ public class Nod : IEnumerable
     }
   }
 
-  private void MakePermanent(XmlNode _node)
+  private XmlNode MakePermanent(XmlNode _node)
   {
     XmlNode oldFather=_node;
     XmlNode parent,newParent;
+    int depth=0;
 
     if (""==_node.NamespaceURI)
-      return;
+      return _node;
     while (null!=oldFather.ParentNode)
     {
       // Each provisional element on the way up, starting with _node itself, is replaced by a
@@ -396,7 +400,14 @@ public class Nod : IEnumerable
         oldFather.RemoveChild(parent);
         oldFather.AppendChild(newParent);
         if (oldFather.NamespaceURI!="temporary")
-          return;
+        {
+          // Each copy was appended as the last child, so the copy of _node is reached by going
+          // down through the last children, one level for each ancestor copied after it.
+          for (;0<depth;depth--)
+            newParent=newParent.LastChild;
+          return newParent;
+        }
+        depth++;
         continue;
       }
       oldFather=oldFather.ParentNode;
@@ -406,6 +417,7 @@ public class Nod : IEnumerable
     newParent=oldFather.OwnerDocument.CreateElement(parent.Name,"");
     CopyAllNodes(parent,newParent);
     oldFather.OwnerDocument.DocumentElement.AppendChild(newParent);
+    return newParent;
   }
 
   private void CopyAllNodes(XmlNode source, XmlNode destination)
@@ -471,8 +483,9 @@ public class Nod : IEnumerable
       xmlNode.ParentNode.RemoveChild(xmlNode);
     else
     {
-      foreach (XmlNode xn in xmlNode.ChildNodes)
-        RemoveRecursiverlyTemporaryNodesFrom(xn);
+      // Walked from the last child back, so removing one doesn't skip its siblings.
+      for (int i=xmlNode.ChildNodes.Count-1;i>=0;i--)
+        RemoveRecursiverlyTemporaryNodesFrom(xmlNode.ChildNodes[i]);
     }
   }
 
