@@ -102,6 +102,10 @@ namespace Fenvato.Tests
             {
                 Assert.Equal(new[] { "BROWN/DAVID" }, Listed(form));
                 Assert.StartsWith("IGNORE AND RE-ENTER", Display(form));
+                // A passenger listed in place of a ticket gives the actions no ticket to act on.
+                Dialogs.Click(form, "revalidateButton");
+                Dialogs.Click(form, "exchangeButton");
+                Dialogs.Click(form, "voidButton");
             }, (f, t) => DialogResult.No);
             Assert.Equal(2, refused.Count);
             Assert.All(refused, text => Assert.StartsWith("The Host needs you to ignore", text));
@@ -112,6 +116,29 @@ namespace Fenvato.Tests
                 Assert.StartsWith("TKT: 220 7654 321010", Display(form));
             }, (f, t) => DialogResult.Yes);
             Assert.Single(accepted);
+        }
+
+        [Fact]
+        public void ActionsTakeTheSelectedTicketWhenTheHostCannotShowAnEarlierOne()
+        {
+            Host.MakeTerminalEntry("*V6GRNS");
+            List<string> tickets = new List<string>();
+            WithMainWindow(form =>
+            {
+                Assert.Equal(new[] { "GREEN/ANNA   0017654321020", "GREEN/DORA   0017654321023" }, Listed(form));
+                foreach (string button in new[] { "voidButton", "revalidateButton", "exchangeButton" })
+                {
+                    Select(form, 1);
+                    Assert.StartsWith("TKT: 001 7654 321023     NAME: GREEN/DORA", Display(form));
+                    Dialogs.Click(form, button);
+                }
+            }, (f, t) =>
+            {
+                tickets.Add(f.Controls.Find(f is RevalidateForm ? "label3" : "lTicket", true).Single().Text);
+                return DialogResult.Cancel;
+            });
+            Assert.Equal(3, tickets.Count);
+            Assert.All(tickets, text => Assert.EndsWith("GREEN/DORA  0017654321023", text));
         }
 
         [Fact]

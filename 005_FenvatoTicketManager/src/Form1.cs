@@ -139,9 +139,10 @@ namespace Fenvato.TicketManager
                                         sb.Append(x);
                                     }
                                     HTEChunk chunk = new HTEChunk(nextHTESection);
-                                    // TktPosition is the chunk's index in the list at the time it
-                                    // is added, stored as text.
-                                    chunk.TktPosition = AllChunks.Count.ToString();
+                                    // TktPosition is the ticket's place in the terminal's list,
+                                    // counted from 0 and stored as text, so a ticket skipped before
+                                    // it doesn't move it.
+                                    chunk.TktPosition = (c - 1).ToString();
                                     AllChunks.Add(chunk);
                                 }
                             }
@@ -230,8 +231,8 @@ namespace Fenvato.TicketManager
                         sLine = chunk.Name + "   " + chunk.TktNumber.Replace(" ", "");
                         j = this.etktComboBox.Items.Add(sLine);
                         // The key is the combo index returned by Add, so keys stay in step with
-                        // combo order.
-                        tktLink.Add(j, chunk.TktPosition);
+                        // combo order; the value is the chunk's index.
+                        tktLink.Add(j, chunks.IndexOf(chunk));
                     }
                 }
             }
@@ -306,11 +307,11 @@ namespace Fenvato.TicketManager
                     if (this.etktComboBox.Items.Count > 1 && !noTickets) {
                         if (this.etktComboBox.SelectedIndex > -1) {
                             if (!noTickets) {
-                                // tktLink maps a combo index to the chunk's position, since
-                                // entries without a name or ticket number are skipped and combo
-                                // indexes can drift from chunk indexes.
+                                // tktLink maps a combo index to the chunk's index, since entries
+                                // without a name or ticket number are skipped and combo indexes
+                                // can drift from chunk indexes.
                                 string tktPosition = this.tktLink[etktComboBox.SelectedIndex].ToString();
-                                int chunkPosition1 = int.Parse(tktPosition);
+                                int chunkPosition1 = int.Parse(chunks[int.Parse(tktPosition)].TktPosition);
                                 chunkPosition1++;
                                 string ticketNumber = chunks[int.Parse(tktPosition)].TktNumber.Replace(" ", "");
                                 // Terminal positions are one-based and three digits wide, so chunk
@@ -382,10 +383,11 @@ namespace Fenvato.TicketManager
             if (this.ticketingRecordNotFound)
                 if (!LoadSeparateTicket())
                     return;
-            if (etktComboBox.SelectedIndex != -1) {
+            // Only a listed ticket has a chunk: passengers listed in its place have none.
+            if (tktLink.ContainsKey(etktComboBox.SelectedIndex)) {
                 VoidForm voidForm = new VoidForm(this.cbShowCommands.Checked);
                 voidForm.chunks = chunks;
-                voidForm.selectedChunk = this.etktComboBox.SelectedIndex;
+                voidForm.selectedChunk = (int)this.tktLink[this.etktComboBox.SelectedIndex];
                 if (DialogResult.OK == voidForm.ShowDialog()) {
                     this.Reload(this.ticketingRecordNotFound ? this.ticketNumberToRetrieve : null);}
             }
@@ -396,10 +398,9 @@ namespace Fenvato.TicketManager
             if (this.ticketingRecordNotFound)
                 if (!LoadSeparateTicket())
                     return;
-            if (etktComboBox.SelectedIndex != -1) {
+            if (tktLink.ContainsKey(etktComboBox.SelectedIndex)) {
                 RevalidateForm revalidateForm = new RevalidateForm(ticketToSegmentAssociation, this.cbShowCommands.Checked);
-                // The combo index is used directly as the chunk index here.
-                revalidateForm.chunk = chunks[etktComboBox.SelectedIndex];
+                revalidateForm.chunk = chunks[(int)tktLink[etktComboBox.SelectedIndex]];
                 revalidateForm.ShowDialog();
                 this.Reload(this.ticketingRecordNotFound ? this.ticketNumberToRetrieve : null);
             }
@@ -451,7 +452,7 @@ namespace Fenvato.TicketManager
             } else {
                 if (this.etktComboBox.SelectedIndex == -1)
                     f.chunk = null;
-                else f.chunk= chunks[this.etktComboBox.SelectedIndex];
+                else f.chunk= chunks[(int)this.tktLink[this.etktComboBox.SelectedIndex]];
             }
             f.ShowDialog();
             this.Reload();
@@ -461,11 +462,11 @@ namespace Fenvato.TicketManager
             if (this.ticketingRecordNotFound)
                 if (!LoadSeparateTicket())
                     return;
-            if (etktComboBox.SelectedIndex != -1) {
+            if (tktLink.ContainsKey(etktComboBox.SelectedIndex)) {
                 string platingCarrier=string.Empty;
                 // A conjunction ticket such as "1234567890-892" is a range; each number is tried
                 // in turn until one yields a ticket with a plating carrier.
-                string ticketNumber = chunks[etktComboBox.SelectedIndex].TktNumber.Replace(" ", "");
+                string ticketNumber = chunks[(int)tktLink[etktComboBox.SelectedIndex]].TktNumber.Replace(" ", "");
                 if (ticketNumber.Contains("-")) {
                     string first;
                     string last;
@@ -497,7 +498,7 @@ namespace Fenvato.TicketManager
                 } else {
                     ExchangeForm exchangeForm = new ExchangeForm(this.cbShowCommands.Checked);
                     exchangeForm.chunks = this.chunks;
-                    exchangeForm.selectedChunk = this.etktComboBox.SelectedIndex;
+                    exchangeForm.selectedChunk = (int)this.tktLink[this.etktComboBox.SelectedIndex];
                     exchangeForm.ShowDialog();
                     this.Reload(this.ticketingRecordNotFound ? this.ticketNumberToRetrieve : null);
                 }

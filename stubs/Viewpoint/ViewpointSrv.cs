@@ -185,7 +185,9 @@ namespace Viewpoint
             int position;
             if (!int.TryParse(entry.Substring(3).Trim(), out position) || position < 1 || position > tickets.Count)
                 return Lines("UNABLE TO PROCESS ELECTRONIC TICKET DISPLAY");
-            return TicketDisplay(tickets[position - 1]);
+            // A ticket the host holds no display for answers the message in its Refused attribute.
+            string refused = tickets[position - 1].GetAttribute("Refused");
+            return "" != refused ? Lines(refused) : TicketDisplay(tickets[position - 1]);
         }
 
         static XmlElement FindTicket(string number)
