@@ -183,6 +183,48 @@ namespace Fenvato.Tests
         }
 
         [Fact]
+        public void RevalidationKeepsEachRowWithItsCouponAndWritesEnglishMonths()
+        {
+            DateTime nvb = DateTime.Today.AddDays(5);
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("fr-FR");
+            List<string> dialogs;
+            try
+            {
+                dialogs = WithMainWindow(form => Dialogs.Click(form, "revalidateButton"), (f, t) =>
+                {
+                    if (f is RevalidateForm)
+                    {
+                        Dialogs.Click(f, "selectAllButton");
+                        Dialogs.Find<DataGridView>(f, "dgvRevalidate").Rows[0].Cells["SegmentNumber"].Value = "";
+                    }
+                    return RevalidateAll(f, nvb.ToString("ddMMM", System.Globalization.CultureInfo.InvariantCulture));
+                });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.StartsWith("Revalidation successful of coupon AA 1", dialogs[1]);
+            Assert.Contains("OPEN    " + nvb.ToString("ddMMMyy", System.Globalization.CultureInfo.InvariantCulture).ToUpper(), string.Concat(Host.GetRawTicketHTEData("0017654321001")));
+        }
+
+        [Fact]
+        public void RevalidateShowsNoCouponsForATicketItCannotFind()
+        {
+            RevalidateForm form = new RevalidateForm(null, false);
+            form.chunk = new HTEChunk(new List<string> { "TKT: 9997654321001     NAME: SMITH/JOHN" });
+            int rows = -1;
+            List<string> dialogs = Dialogs.Answer(() => form.ShowDialog(), (f, t) =>
+            {
+                rows = Dialogs.Find<DataGridView>(f, "dgvRevalidate").Rows.Count;
+                return RevalidateAll(f, "");
+            });
+            Assert.Equal(0, rows);
+            Assert.Equal(new[] { "ETicket Revalidate" }, dialogs);
+        }
+
+        [Fact]
         public void RevalidateStaysOpenUntilTheSegmentsAreConfirmed()
         {
             bool open = false;

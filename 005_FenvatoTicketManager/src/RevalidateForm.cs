@@ -56,7 +56,8 @@ namespace Fenvato.TicketManager
         void selectAllButton_Click(object sender, EventArgs e)
         {
             int i = 0;
-            List<ETicketCoupon> eTicketCoupons = eTicketCouponsList[currentIndex];
+            // A ticket the host did not find has no coupons and shows no rows.
+            List<ETicketCoupon> eTicketCoupons = currentIndex < eTicketCouponsList.Count ? eTicketCouponsList[currentIndex] : new List<ETicketCoupon>();
             foreach (DataGridViewRow itemrows in dgvRevalidate.Rows)
             {
                 itemrows.Cells["SelectColumn"].Value = false;
@@ -88,7 +89,7 @@ namespace Fenvato.TicketManager
             this.DialogResult = DialogResult.OK;
 
             List<ETicketCoupon> selectedCoupons = new List<ETicketCoupon>();
-            List<ETicketCoupon> eTicketCoupons = eTicketCouponsList[currentIndex];
+            List<ETicketCoupon> eTicketCoupons = currentIndex < eTicketCouponsList.Count ? eTicketCouponsList[currentIndex] : new List<ETicketCoupon>();
             int i = 0;
             // In all-tickets mode, each ticket on file has its coupons matched to the ticked rows
             // by their display text. The commands are then sent per ticket, and the list is
@@ -159,7 +160,8 @@ namespace Fenvato.TicketManager
         /// <summary>
         /// Sends one command for grid row dr, using coupons[count] as its coupon. The caller passes
         /// the returned count back for the next row, so rows and coupons advance together whether
-        /// or not a row is ticked. Any exception is swallowed and that row is skipped.
+        /// or not a row is ticked, or its command failed. Any exception is swallowed and that row
+        /// is skipped.
         /// </summary>
         private int DoCoupons(int count, List<ETicketCoupon> coupons, DataGridViewRow dr)
         {
@@ -188,9 +190,9 @@ namespace Fenvato.TicketManager
                             try
                             {
                                 DateTime newDate = Utilities.GetFutureDateTime(nvbTextBox.Text.ToUpper());
-                                // Dates are written as ddMMMyy in upper case, for example 05MAR25.
-                                // The month name follows the current culture.
-                                sb.Append("/NVB" + newDate.ToString("ddMMMyy").ToUpper());
+                                // Dates are written as ddMMMyy in upper case with the English month
+                                // name, for example 05MAR25.
+                                sb.Append("/NVB" + newDate.ToString("ddMMMyy", System.Globalization.CultureInfo.InvariantCulture).ToUpper());
                             }
                             catch { }
                         }
@@ -199,7 +201,7 @@ namespace Fenvato.TicketManager
                             try
                             {
                                 DateTime newDate = Utilities.GetFutureDateTime(nvaTextBox.Text.ToUpper());
-                                sb.Append("/NVA" + newDate.ToString("ddMMMyy").ToUpper());
+                                sb.Append("/NVA" + newDate.ToString("ddMMMyy", System.Globalization.CultureInfo.InvariantCulture).ToUpper());
                             }
                             catch { }
                         }
@@ -241,11 +243,11 @@ namespace Fenvato.TicketManager
                         }
                     }
                 }
-                // Incremented for every row, ticked or not, because rows and coupons are matched
-                // by position.
-                count++;
             }
             catch { }
+            // Incremented for every row, ticked or not, because rows and coupons are matched by
+            // position.
+            count++;
             return count;
         }
         
@@ -289,7 +291,9 @@ namespace Fenvato.TicketManager
             // A ticket number containing "-" is a series and yields one list per ticket. Only the
             // first list (index 0) is shown.
             ticketCouponsList = FindCoupons(chunk.TktNumber);
-            LoadCoupons(0);
+            // A series whose ends are not numbers has no coupons to show.
+            if (null != ticketCouponsList)
+                LoadCoupons(0);
 
             //try to fill in prefilled values of segment numbers by looking up the ticket to segment associations which were extracted from the PNR
             string keyVal = chunk.TktNumber.Replace(" ","");
