@@ -168,6 +168,7 @@ namespace Fenvato.Tests
                 Tuple.Create<Action<Form>, string>(f => { FillFare(f, "800.00", "854.00"); Row(f, "paxDataGridView", 0)["SelectPaxColumn"].Value = false; }, "Cannot proceed further, no passengers have been selected"),
                 Tuple.Create<Action<Form>, string>(f => { FillFare(f, "800.00", "854.00"); Segment(f, 0).FareBasis = "YLXAP7GBCHILD123"; }, "Cannot proceed further, the fare basis combined with ticket designators [YLXAP7GBCHILD123] is too long"),
                 Tuple.Create<Action<Form>, string>(f => { FillFare(f, "800.00", "854.00"); AddTax(f, "XF", "4.50"); }, "Cannot proceed further, the tax XF is present but there is no PFC information"),
+                Tuple.Create<Action<Form>, string>(f => { FillFare(f, "800.00", "854.00"); AddTax(f, "XF", null); }, "Cannot proceed further, the tax XF is present but there is no PFC information"),
                 Tuple.Create<Action<Form>, string>(f => { FillFare(f, "800.00", "854.00"); AddTax(f, "ZP", "8.40"); }, "Cannot proceed further, the tax ZP is present but there is no breakdown"),
                 Tuple.Create<Action<Form>, string>(f =>
                 {

@@ -125,11 +125,11 @@ namespace Fenvato.Tests
             List<string> tickets = new List<string>();
             WithMainWindow(form =>
             {
-                Assert.Equal(new[] { "GREEN/ANNA   0017654321020", "GREEN/DORA   0017654321023" }, Listed(form));
+                Assert.Equal(new[] { "GREEN/ANNA   0067854321020", "GREEN/DORA   0067854321023" }, Listed(form));
                 foreach (string button in new[] { "voidButton", "revalidateButton", "exchangeButton" })
                 {
                     Select(form, 1);
-                    Assert.StartsWith("TKT: 001 7654 321023     NAME: GREEN/DORA", Display(form));
+                    Assert.StartsWith("TKT: 006 7854 321023     NAME: GREEN/DORA", Display(form));
                     Dialogs.Click(form, button);
                 }
             }, (f, t) =>
@@ -138,7 +138,7 @@ namespace Fenvato.Tests
                 return DialogResult.Cancel;
             });
             Assert.Equal(3, tickets.Count);
-            Assert.All(tickets, text => Assert.EndsWith("GREEN/DORA  0017654321023", text));
+            Assert.All(tickets, text => Assert.EndsWith("GREEN/DORA  0067854321023", text));
         }
 
         [Fact]

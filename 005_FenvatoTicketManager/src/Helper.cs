@@ -1198,7 +1198,7 @@ namespace Fenvato.TicketManager
                 else testForm.commands = new List<string> { "MD" };
                 // A ")<SOM/>" last line means more output follows, so the loop asks for the next
                 // page with "MD". A bare "<SOM/>" ends the paging.
-                if (DialogResult.OK != testForm.ShowDialog(false)) return null;
+                if (DialogResult.OK != testForm.ShowDialog(false)) { testForm.Dispose(); return null; }
                 // Each page's lines are pushed onto the stack in arrival order. Popping later
                 // therefore walks the whole response from its last line back to its first.
                 foreach ( string line in testForm.response.Replace("\r", "").Replace("\n", "").Split(new string[]{"<CARRIAGE_RETURN/>"}, StringSplitOptions.None) )
@@ -1209,8 +1209,10 @@ namespace Fenvato.TicketManager
                 string nextLine = ErsatzStack.Count == 0 ? null : ErsatzStack.Pop();
                 if ( ")<SOM/>" == nextLine ) continue;
                 if ( "<SOM/>" == nextLine ) break;
+                testForm.Dispose();
                 return null;
             }
+            testForm.Dispose();
             if ( 0 == ErsatzStack.Count ) return null;
 
             // A ticket line ends with the ticket number, the letter C and a one-digit coupon

@@ -188,6 +188,7 @@ namespace Fenvato.TicketManager
                 InputBoxItem inputBoxItem = inputItem;
                 inputBoxItem.Value = inputToBoxMap[inputBoxItem].Text;
             }
+            form.Dispose();
 
             return dialogResult;
         }

@@ -36,8 +36,8 @@ namespace Fenvato.TicketManager
             {
 
                 // The scan stops at the first row whose code is XF. The flag is set only when that
-                // row's second cell is anything other than EXEMPTED, so an exempted XF row never
-                // triggers the PFC check below.
+                // row's second cell is anything other than EXEMPTED, empty included, so an exempted
+                // XF row never triggers the PFC check below.
                 bool foundExemptedTax = false;
                 if (null != dgvTaxes.Rows && dgvTaxes.Rows.Count > 0)
                 {
@@ -48,7 +48,7 @@ namespace Fenvato.TicketManager
                             if (!string.IsNullOrEmpty((string)row.Cells[0].Value))
                                 if ("XF" == ((string)row.Cells[0].Value).ToUpper())
                                 {
-                                    if ("EXEMPTED" != ((string)row.Cells[1].Value).ToUpper())
+                                    if ("EXEMPTED" != ((string)row.Cells[1].Value ?? "").ToUpper())
                                         foundExemptedTax = true;
                                     break;
                                 }
@@ -253,7 +253,7 @@ namespace Fenvato.TicketManager
                 // The associated passengers and segments are built once for the whole request,
                 // after all the per-type sections.
                 request.Append(GenerateAssociatedPassengers(paxTypeCodeInfoList));
-                request.Append(GenerateAssociatedSegments(paxTypeCodeInfoList));
+                request.Append(GenerateAssociatedSegments(paxTypeCodeInfoList.FindAll(info => selectedPTCForFareCalc.Contains(info.PTCType))));
                 request.Append(GeneratePlatingAirVMod());
                 request.Append(EndOfXmlRequest());
 
@@ -301,7 +301,8 @@ namespace Fenvato.TicketManager
                     {
                         // A failed End Transact is sorted by its message text. Only a message
                         // ending with the duplicate text or starting with "Custom Check" is
-                        // handled specially, and any other message is just shown.
+                        // handled specially, and any other message is shown and the form stays
+                        // open.
                         Host.EndTransactPnr(EndTransactType.EndTransact, "TKTMANAGERAPP");
                     }
                     catch (Exception ex)
@@ -312,7 +313,10 @@ namespace Fenvato.TicketManager
                         else if (ex.Message.StartsWith("Custom Check"))
                             isCustomCheckError = true;
                         else
+                        {
                             MessageBox.Show(ex.Message);
+                            return;
+                        }
                     }                    
 
                     if (isDuplicate)
@@ -328,7 +332,7 @@ namespace Fenvato.TicketManager
                         commands.Add(fareName);
 
                         t.commands = commands;
-                        t.data = data.ToString();
+                        t.data = fareName;
 
                         // Closing that form with anything but OK returns without any further
                         // message.
@@ -603,7 +607,7 @@ namespace Fenvato.TicketManager
                 buildInfoMsg.AppendLine("<InfoMsg>");
                 buildInfoMsg.AppendLine("<UniqueKey>" + uniqueKey.ToString().PadLeft(4, '0').ToUpper() + "</UniqueKey>");
                 buildInfoMsg.AppendLine("<QuoteNum>00</QuoteNum><MsgNum>0</MsgNum><AppNum>0</AppNum><MsgType>1</MsgType><Lang>0</Lang><Text>");
-                buildInfoMsg.AppendLine(paxInfo.Endorsement.ToUpper());
+                buildInfoMsg.AppendLine(System.Security.SecurityElement.Escape(paxInfo.Endorsement.ToUpper()));
                 buildInfoMsg.AppendLine("</Text></InfoMsg>");
                 return buildInfoMsg.ToString();
             }
@@ -643,7 +647,7 @@ namespace Fenvato.TicketManager
             buildManualFare.AppendLine("<FareConstruction>");
             buildManualFare.AppendLine("<UniqueKey>" + uniqueKey.ToString().PadLeft(4, '0').ToUpper() + "</UniqueKey>");
             buildManualFare.AppendLine("<QuoteNum>00</QuoteNum>");
-            buildManualFare.AppendLine("<FareConstructText>" + fareConstruction.ToUpper() + "</FareConstructText>");            
+            buildManualFare.AppendLine("<FareConstructText>" + System.Security.SecurityElement.Escape(fareConstruction.ToUpper()) + "</FareConstructText>");            
             buildManualFare.AppendLine("</FareConstruction>");
 
             return buildManualFare.ToString();
