@@ -21,6 +21,15 @@ namespace Fenvato.Tests
         }
 
         [Fact]
+        public void TicketListLinesGiveThePositionNameAndNumber()
+        {
+            HTEChunk documented = new HTEChunk("*TE  1 TEST/TEST          0172454884997    EXCHANGED");
+            Assert.Equal(new[] { "1", "TEST/TEST", "0172454884997" }, new[] { documented.TktPosition, documented.Name, documented.TktNumber });
+            HTEChunk listed = new HTEChunk(">*TE002 SMITH/EMMA       1257654321003");
+            Assert.Equal(new[] { "002", "SMITH/EMMA", "1257654321003" }, new[] { listed.TktPosition, listed.Name, listed.TktNumber });
+        }
+
+        [Fact]
         public void ConjunctionRangeRollsOverPast999()
         {
             string first, last;

@@ -140,8 +140,8 @@ namespace Fenvato.TicketManager
             if (_ignoreLastTabStop && _fields.Count > 0 && auxFields.Count >= _fields.Count)
                 auxFields.RemoveAt(_fields.Count - 1);
 
-            foreach (string field in auxFields)
-                aux += ("" != aux ? "<TABSTOP/>" : "") + field;
+            // Every field after the first gets its separator, even when the text before it is empty.
+            aux = string.Join("<TABSTOP/>", auxFields.ToArray());
 
             string stag = "<CARRIAGE_RETURN/>";
             // Text after the last <CARRIAGE_RETURN/> is dropped, but a tag at index 0 does not
@@ -168,8 +168,7 @@ namespace Fenvato.TicketManager
             if (_ignoreLastTabStop && _fields.Count > 0 && auxFields.Count >= _fields.Count)
                 auxFields.RemoveAt(_fields.Count - 1);
 
-            foreach (string field in auxFields)
-                aux += ("" == aux ? "" : "·") + field;
+            aux = string.Join("·", auxFields.ToArray());
 
             aux = aux.Replace("<SOM/>", ">");
 

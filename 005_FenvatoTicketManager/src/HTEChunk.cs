@@ -91,12 +91,15 @@ namespace Fenvato.TicketManager
                 // *TE  1 TEST/TEST         YQ0172454884997    RESIDUAL                            
                 if (dataChunk.Contains("*TE"))
                 {
-                    // Runs of spaces give empty tokens, which the loops skip. The first token must
-                    // be at least 7 characters; its characters 4 to 6 become the position. The
-                    // next two non-empty tokens become Name and TktNumber; missing ones stay null.
+                    // Runs of spaces give empty tokens, which the loops skip. The position is what
+                    // follows "*TE" in the first token, as in ">*TE001", or else the next non-empty
+                    // token, as in "*TE  1". The next two non-empty tokens become Name and
+                    // TktNumber; missing ones stay null.
                     String[] textElems = dataChunk.Split(' ');
-                    TktPosition = textElems[0].Substring(4, 3);
+                    TktPosition = textElems[0].Substring(textElems[0].IndexOf("*TE") + 3);
                     int m = 1;
+                    while ("" == TktPosition && m < textElems.Length && String.IsNullOrEmpty(textElems[m])) m++;
+                    if ("" == TktPosition && m < textElems.Length) TktPosition = textElems[m++];
                     while (m < textElems.Length && String.IsNullOrEmpty(textElems[m])) m++;
                     if (m < textElems.Length) Name = textElems[m++];
                     while (m < textElems.Length && String.IsNullOrEmpty(textElems[m])) m++;
