@@ -61,6 +61,13 @@ namespace Fenvato.Tests
             container.Raise("TKT");
             Assert.Equal(new[] { "PNR" }, first);
             Assert.Equal(new[] { "PNR", "TKT" }, second);
+
+            // The test's container is no COM object, so only the release of its connection point
+            // is refused; the handlers are gone before it.
+            Assert.Throws<ArgumentException>(() => ((IDisposable)provider).Dispose());
+            Assert.Empty(container.Sinks);
+            container.Raise("END");
+            Assert.Equal(new[] { "PNR", "TKT" }, second);
         }
     }
 }

@@ -236,8 +236,9 @@ namespace HostInterface.Transactions.DocProdFareRequote_1_0
         public string GetValueCodeAmount()
         {
             string amt = _request.UpdateModifiersMods.ValueCode.Amt.GetValue();
-            if (null != amt) 
-                return amt.TrimStart(  new char[] { '0' } );
+            // A stored zero, "0000", reads back as "0".
+            if (!String.IsNullOrEmpty(amt)) 
+                return amt.TrimStart(  new char[] { '0' } ).PadLeft(1, '0');
             return amt;
         }
 

@@ -308,6 +308,19 @@ namespace VIEWPOINTLISTENERLib {
         }
 
         public void Dispose() {
+            // As on the last remove, every sink still advised is unadvised and the connection point
+            // is released, so no event reaches a handler after dispose.
+            lock (this) {
+                if ((m_ConnectionPoint != null)) {
+                    foreach (_IListenerObjEvents_SinkHelper tempSinkHelper in m_aEventSinkHelpers) {
+                        m_ConnectionPoint.Unadvise(tempSinkHelper.m_dwCookie);
+                    }
+                    System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = m_ConnectionPoint;
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(tempConnectionPoint);
+                }
+            }
             System.GC.SuppressFinalize(this);
         }
     }
