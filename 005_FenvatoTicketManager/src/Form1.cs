@@ -101,9 +101,9 @@ namespace Fenvato.TicketManager
                 if(data!=null && data.Count!=0 && data[0] == "IGNORE AND RE-ENTER\r") {
                     if(new IgnoreAndReEnterConfirmation().UserAcceptedIgnoreAndReEntry) {
                         Host.MakeTerminalEntry("IR");
-                        // The retry requests the reservation's tickets with no ticket number, even
-                        // if one was passed in.
-                        data = Host.GetRawTicketHTEData();
+                        // The retry asks again for what was asked: the ticket number passed in, or
+                        // the reservation's tickets.
+                        data = Host.GetRawTicketHTEData(ticketNumber);
                     }
                 }
 
