@@ -84,7 +84,7 @@ namespace Fenvato.TicketManager
             this.bOK.TabIndex = 11;
             this.bOK.Text = "OK";
             this.bOK.UseVisualStyleBackColor = true;
-            this.bOK.Click += new System.EventHandler(this.button1_Click);
+            this.bOK.Click += new System.EventHandler(this.bOK_Click);
             // 
             // panel1
             // 

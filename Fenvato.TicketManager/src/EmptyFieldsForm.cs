@@ -183,7 +183,7 @@ namespace Fenvato.TicketManager
         /// <summary>
         /// OK button
         /// </summary>
-        private void button1_Click(object sender, EventArgs e)
+        private void bOK_Click(object sender, EventArgs e)
         {
             var fop = (ExchangeForm.formOfPayment)this.cbFormOfPayment.SelectedIndex;
             // Each text box is written back to the FIF position held in its Tag.

@@ -18,7 +18,7 @@ namespace Fenvato.TicketManager
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.backgroundColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.tToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.foregroundColourToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.cbShowCommands = new System.Windows.Forms.CheckBox();
             this.label2 = new System.Windows.Forms.Label();
             this.button1 = new System.Windows.Forms.Button();
@@ -51,7 +51,7 @@ namespace Fenvato.TicketManager
             this.etktComboBox.Name = "etktComboBox";
             this.etktComboBox.Size = new System.Drawing.Size(335, 21);
             this.etktComboBox.TabIndex = 0;
-            this.etktComboBox.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.etktComboBox.SelectedIndexChanged += new System.EventHandler(this.etktComboBox_SelectedIndexChanged);
             // 
             // label1
             // 
@@ -138,7 +138,7 @@ namespace Fenvato.TicketManager
             // 
             this.editToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.backgroundColourToolStripMenuItem,
-            this.tToolStripMenuItem});
+            this.foregroundColourToolStripMenuItem});
             this.editToolStripMenuItem.Name = "editToolStripMenuItem";
             this.editToolStripMenuItem.Size = new System.Drawing.Size(97, 20);
             this.editToolStripMenuItem.Text = "Change Colors";
@@ -150,12 +150,12 @@ namespace Fenvato.TicketManager
             this.backgroundColourToolStripMenuItem.Text = "Background color";
             this.backgroundColourToolStripMenuItem.Click += new System.EventHandler(this.backgroundColourToolStripMenuItem_Click);
             // 
-            // tToolStripMenuItem
+            // foregroundColourToolStripMenuItem
             // 
-            this.tToolStripMenuItem.Name = "tToolStripMenuItem";
-            this.tToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
-            this.tToolStripMenuItem.Text = "Foreground color";
-            this.tToolStripMenuItem.Click += new System.EventHandler(this.tToolStripMenuItem_Click);
+            this.foregroundColourToolStripMenuItem.Name = "foregroundColourToolStripMenuItem";
+            this.foregroundColourToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
+            this.foregroundColourToolStripMenuItem.Text = "Foreground color";
+            this.foregroundColourToolStripMenuItem.Click += new System.EventHandler(this.foregroundColourToolStripMenuItem_Click);
             // 
             // cbShowCommands
             // 
@@ -253,7 +253,7 @@ namespace Fenvato.TicketManager
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem backgroundColourToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem tToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem foregroundColourToolStripMenuItem;
         private System.Windows.Forms.CheckBox cbShowCommands;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Button button1;

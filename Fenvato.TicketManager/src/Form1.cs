@@ -297,7 +297,7 @@ namespace Fenvato.TicketManager
             }
         }
 
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e) {
+        private void etktComboBox_SelectedIndexChanged(object sender, EventArgs e) {
             this.selectedIndexChangedFinished = false;
             if (null != this.etktComboBox) {
                 if (null != this.etktComboBox.Items) {
@@ -519,7 +519,7 @@ namespace Fenvato.TicketManager
             }
         }
 
-        private void tToolStripMenuItem_Click(object sender, EventArgs e) {
+        private void foregroundColourToolStripMenuItem_Click(object sender, EventArgs e) {
             ColorDialog d = new ColorDialog();
             d.Color = this.ForeColor;
             if (DialogResult.OK == d.ShowDialog()) {
@@ -539,8 +539,7 @@ namespace Fenvato.TicketManager
             if (null != ht && ht.Count > 0) {
                 string configuredInstaller = Fenvato.TicketManager.Properties.Settings.Default.RapidReprice;
                 if (!string.IsNullOrEmpty(configuredInstaller)) {
-                    foreach (object o in ht.Keys) {
-                        string installer = (string)o;
+                    foreach (string installer in ht.Keys) {
                         if (installer.CompareTo(configuredInstaller) == 0) {
                             result = true;
                             break;
@@ -548,8 +547,7 @@ namespace Fenvato.TicketManager
                     }
                 }
                 else {
-                    foreach (object o in ht.Keys) {
-                        string installer = (string)o;
+                    foreach (string installer in ht.Keys) {
                         if (installer.ToUpper().Contains("RAPID REPRICE")) {
                             Fenvato.TicketManager.Properties.Settings.Default.RapidReprice = installer;
                             Fenvato.TicketManager.Properties.Settings.Default.Save();

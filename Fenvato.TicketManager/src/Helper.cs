@@ -59,9 +59,8 @@ namespace Fenvato.TicketManager
                                 {
                                     foreach (System.Xml.XmlNode singleHost in hosts)
                                     {
-                                        System.Xml.XmlNode temp = (XmlNode)singleHost;
                                         // Get the host value.
-                                        string hostValue = temp.InnerText;
+                                        string hostValue = singleHost.InnerText;
                                         if (!String.IsNullOrEmpty(hostValue))
                                         {
                                             cancelRefundList.Add(hostValue);
@@ -79,9 +78,8 @@ namespace Fenvato.TicketManager
                                 {
                                     foreach (System.Xml.XmlNode singleHost in hosts)
                                     {
-                                        System.Xml.XmlNode temp = (XmlNode)singleHost;
                                         // Get the host value.
-                                        string hostValue = temp.InnerText;
+                                        string hostValue = singleHost.InnerText;
                                         if (!String.IsNullOrEmpty(hostValue))
                                         {
                                             voidExchangeList.Add(hostValue);
@@ -188,9 +186,8 @@ namespace Fenvato.TicketManager
                                 case Action.CancelRefund:
                                     if (temp.CancelRefundHosts != null && temp.CancelRefundHosts.Count > 0)
                                     {
-                                        foreach (string attribute in temp.CancelRefundHosts)
+                                        foreach (string item in temp.CancelRefundHosts)
                                         {
-                                            string item = attribute;
                                             if (item.ToUpper().CompareTo(host) == 0)
                                             {
                                                 result = true;
@@ -202,9 +199,8 @@ namespace Fenvato.TicketManager
                                 case Action.VoidExchange:
                                     if (temp.VoidExchangeHosts != null && temp.VoidExchangeHosts.Count > 0)
                                     {
-                                        foreach (string attribute in temp.VoidExchangeHosts)
+                                        foreach (string item in temp.VoidExchangeHosts)
                                         {
-                                            string item = attribute;
                                             if (item.ToUpper().CompareTo(host) == 0)
                                             {
                                                 result = true;
@@ -366,9 +362,8 @@ namespace Fenvato.TicketManager
                         System.Xml.XmlDocument storedFares = (System.Xml.XmlDocument)dpEntries[fare.FareNumber];
 
                         // associate taxes to fare
-                        foreach (FiledFareSegment ffSegment in filedFare.Segments)
+                        foreach (FiledFareSegment fSegment in filedFare.Segments)
                         {
-                            FiledFareSegment fSegment = (FiledFareSegment)ffSegment;
                             //parse the stored fare for this segment and passenger
                             Fenvato.GDTools.StoredFareData p_storedFareData = new Fenvato.GDTools.StoredFareData();
                             p_storedFareData.xmlDoc = storedFares;
@@ -386,8 +381,7 @@ namespace Fenvato.TicketManager
 
                                 foreach (AirSegment segment in p.AirSegments)
                                 {
-                                    AirSegment seg1 = (AirSegment)segment;
-                                    if (fSegment.SegmentNumber == seg1.SegmentNumber)
+                                    if (fSegment.SegmentNumber == segment.SegmentNumber)
                                     {
                                         if (p_storedFareData.NoStopOverAtOffPoint.ContainsKey(i.ToString()))
                                         {
@@ -401,8 +395,6 @@ namespace Fenvato.TicketManager
                                 i = 1;
                                 foreach (AirSegment segment in p.AirSegments)
                                 {
-                                    AirSegment seg1 = (AirSegment)segment;
-
                                     string n = i.ToString();
                                     // NVB and NVA are set only for positions that have a
                                     // not-valid-after entry. Every such position overwrites the

@@ -25,11 +25,12 @@ namespace Fenvato.TicketManager
         {
 
             // The single value is wrapped as a one-item list so both overloads share one dialog.
-            List<InputBoxItem> ibiList = new List<InputBoxItem>(); ibiList.Add(new InputBoxItem(maxLength, value)); List<InputBoxItem> inputBoxItems = ibiList;
+            List<InputBoxItem> inputBoxItems = new List<InputBoxItem>();
+            inputBoxItems.Add(new InputBoxItem(maxLength, value));
             DialogResult retVal = InputBox.Show(title, promptText, inputBoxItems);
             // The wrapped item holds the dialog's text, which is written back even when the dialog
             // was cancelled.
-            value = ibiList[0].Value;
+            value = inputBoxItems[0].Value;
 
             return retVal;
         }
@@ -50,9 +51,8 @@ namespace Fenvato.TicketManager
             int newTop = 0;
             int maxWidth = 0;
 
-            foreach (InputBoxItem inputItem in inputBoxItems)
+            foreach (InputBoxItem inputBoxItem in inputBoxItems)
             {
-                InputBoxItem inputBoxItem = inputItem; 
                 TextBox inputBox = new TextBox();
                 // Items are keyed by reference, so passing the same InputBoxItem instance twice
                 // throws on Add.
@@ -116,9 +116,8 @@ namespace Fenvato.TicketManager
 
             // Values are copied back whatever the dialog result, so pressing Cancel still returns
             // the edited text.
-            foreach (InputBoxItem inputItem in inputBoxItems)
+            foreach (InputBoxItem inputBoxItem in inputBoxItems)
             {
-                InputBoxItem inputBoxItem = inputItem;
                 inputBoxItem.Value = inputToBoxMap[inputBoxItem].Text;
             }
             form.Dispose();

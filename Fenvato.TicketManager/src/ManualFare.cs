@@ -41,9 +41,8 @@ namespace Fenvato.TicketManager
                 bool foundExemptedTax = false;
                 if (null != dgvTaxes.Rows && dgvTaxes.Rows.Count > 0)
                 {
-                    foreach (var line in dgvTaxes.Rows)
+                    foreach (DataGridViewRow row in dgvTaxes.Rows)
                     {
-                        var row = (DataGridViewRow)line;
                         if (null != row.Cells[0].Value)
                             if (!string.IsNullOrEmpty((string)row.Cells[0].Value))
                                 if ("XF" == ((string)row.Cells[0].Value).ToUpper())
@@ -105,9 +104,8 @@ namespace Fenvato.TicketManager
 
                 // field 1095 max 15 characters
                 bool found = false;
-                foreach (var p in segmentsDataGridView.Rows)
+                foreach (DataGridViewRow row in segmentsDataGridView.Rows)
                 {
-                    DataGridViewRow row = (DataGridViewRow)p;
                     string fb = (string)row.Cells[2].Value;
                     if (!string.IsNullOrEmpty(fb))
                         if (fb.Length > 15)
@@ -131,9 +129,8 @@ namespace Fenvato.TicketManager
 
                 // Unlike the segment loop, a null selection cell here counts as not selected.
                 bool paxFound = false;
-                foreach (var line in paxDataGridView.Rows)
+                foreach (DataGridViewRow row in paxDataGridView.Rows)
                 {
-                    var row = (DataGridViewRow)line;
                     if (null != row.Cells[2].Value)
                         if ((bool)row.Cells[2].Value)
                         {

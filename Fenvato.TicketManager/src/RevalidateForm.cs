@@ -462,7 +462,7 @@ namespace Fenvato.TicketManager
         /// <summary>
         /// Clears the row highlight so that the grid only shows the ticked state.
         /// </summary>
-        void dataGridView1_SelectionChanged(object sender, EventArgs e)
+        void dgvRevalidate_SelectionChanged(object sender, EventArgs e)
         {
             ((DataGridView)sender).CurrentRow.Selected = false;  
         }
@@ -664,7 +664,7 @@ namespace Fenvato.TicketManager
             this.dgvRevalidate.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.dgvRevalidate.Size = new System.Drawing.Size(504, 115);
             this.dgvRevalidate.TabIndex = 1;
-            this.dgvRevalidate.SelectionChanged += new System.EventHandler(this.dataGridView1_SelectionChanged);
+            this.dgvRevalidate.SelectionChanged += new System.EventHandler(this.dgvRevalidate_SelectionChanged);
             // 
             // Status
             // 

@@ -343,8 +343,7 @@ public class Nod : IEnumerable
 	/// <param name="value">The new value. Setting this parameter to null will remove all sub nodes and make them deferent. The leaf element isn't removed.</param>
 	public void SetValue(string value)
 	{
-    // The object cast makes this a plain reference test.
-    if (null==(object)value)
+    if (null==value)
     {
       // This should remove all children in the current node.
       RemoveRecursivelyBackwardUntilEmpty(_node);
@@ -450,7 +449,7 @@ public class Nod : IEnumerable
   /// <summary>
   /// Return the name of the node with all parents.
   /// </summary>
-  private string GetXX(XmlNode _node)
+  private string GetXPath(XmlNode _node)
   {
     string s="";
 
