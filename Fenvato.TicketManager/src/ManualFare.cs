@@ -47,7 +47,7 @@ namespace Fenvato.TicketManager
                             if (!string.IsNullOrEmpty((string)row.Cells[0].Value))
                                 if ("XF" == ((string)row.Cells[0].Value).ToUpper())
                                 {
-                                    if ("EXEMPTED" != ((string)row.Cells[1].Value ?? "").ToUpper())
+                                    if (EXEMPTED != ((string)row.Cells[1].Value ?? "").ToUpper())
                                         foundExemptedTax = true;
                                     break;
                                 }
